@@ -1,0 +1,17 @@
+#!/bin/bash
+# 安装 Mono、Xvfb、PostgreSQL、socat 和中文字体（Debian 包），启动 PostgreSQL，建好数据库 scale
+set -e
+cd "$(dirname "$0")/.."
+pkgs="mono-complete xvfb xauth socat gcc postgresql fonts-wqy-microhei"
+if ! dpkg -s $pkgs >/dev/null 2>&1; then
+    apt-get update -q
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -q $pkgs
+fi
+service postgresql start
+for i in $(seq 30); do pg_isready -q -h localhost && break; sleep 1; done
+sql() { su postgres -c "psql -qtAc \"$1\""; }
+[ "$(sql "select 1 from pg_roles where rolname='scale'")" = 1 ] || sql "create role scale login password 'scale'"
+if [ "$(sql "select 1 from pg_database where datname='scale'")" != 1 ]; then
+    sql "create database scale owner scale"
+    PGPASSWORD=scale psql -q -h localhost -U scale -d scale -v ON_ERROR_STOP=1 -f src/DataBase/Scale.sql
+fi
