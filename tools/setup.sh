@@ -15,3 +15,4 @@ if [ "$(sql "select 1 from pg_database where datname='scale'")" != 1 ]; then
     sql "create database scale owner scale"
     PGPASSWORD=scale psql -q -h localhost -U scale -d scale -v ON_ERROR_STOP=1 -f src/DataBase/Scale.sql
 fi
+gcc -shared -fPIC -O2 -o stubs/scale/ptyserial.so stubs/scale/ptyserial.c -ldl
