@@ -52,6 +52,7 @@ namespace Scale
         private ButtonItem btnProvince;
         private ButtonItem btnCity;
         private ButtonItem btnAllTransactionData;
+        private ButtonItem btnUnfinishedTransactionData;
         private ButtonItem btnField;
         private ButtonItem buttonItem1;
         private ButtonItem btnReportByProductName;
@@ -264,13 +265,11 @@ namespace Scale
         private void btnDeliver_Click(object sender, System.EventArgs e)
         {
             CloseAllForm();
-            if (checkChildFrmExist("DeliverForm"))
+            if (checkChildFrmExist("CompanyForm"))
             {
             }
             else
             {
-                // The check above looks for the name "DeliverForm", while the form created here is
-                // CompanyForm.
                 BasicInfo.CompanyForm frmMain = new BasicInfo.CompanyForm();
                 frmMain.MdiParent = this;
                 frmMain.WindowState = FormWindowState.Maximized;
@@ -375,11 +374,12 @@ namespace Scale
         }
 
         /// <summary>
-        /// FormClosed fires after the form has already closed and cannot cancel it. Choosing Cancel
-        /// here only skips the log entry and the ExitThread call.
+        /// FormClosing fires before the form closes. Choosing Cancel keeps the window open; an exit
+        /// that the menu has already confirmed (ExitThread, Restart) is not asked again.
         /// </summary>
-        private void MainMenuForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void MainMenuForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return;
             try
             {
                 DialogResult unsaved;
@@ -391,6 +391,7 @@ namespace Scale
                     link.InsertDataBase("Insert Into sys_OperateLog(Operate_Type,Operate_Name,Operate_Date,Operate_Module,Operate) Select '" + SqlEscape(LoginForm.strUserType) + "','" + SqlEscape(LoginForm.strUser) + "','" + DateTime.Now + "','退出界面','退出系统成功'");
                     Application.ExitThread();
                 }
+                else e.Cancel = true;
             }
             catch (Exception ex)
             {
@@ -754,6 +755,7 @@ namespace Scale
             this.btnTransactionData = new DevComponents.DotNetBar.ButtonItem();
             this.btnDeleteTransactionData = new DevComponents.DotNetBar.ButtonItem();
             this.btnAllTransactionData = new DevComponents.DotNetBar.ButtonItem();
+            this.btnUnfinishedTransactionData = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItem1 = new DevComponents.DotNetBar.ButtonItem();
             this.btnReportByCarNo = new DevComponents.DotNetBar.ButtonItem();
             this.btnReportByProductName = new DevComponents.DotNetBar.ButtonItem();
@@ -954,7 +956,8 @@ namespace Scale
             this.buttonItem7.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.btnTransactionData,
             this.btnDeleteTransactionData,
-            this.btnAllTransactionData});
+            this.btnAllTransactionData,
+            this.btnUnfinishedTransactionData});
             this.buttonItem7.Text = "查询管理";
             // 
             // btnTransactionData
@@ -977,6 +980,13 @@ namespace Scale
             this.btnAllTransactionData.Name = "btnAllTransactionData";
             this.btnAllTransactionData.Text = "交易历史记录查询";
             this.btnAllTransactionData.Click += new System.EventHandler(this.btnAllTransactionData_Click);
+            // 
+            // btnUnfinishedTransactionData
+            // 
+            this.btnUnfinishedTransactionData.Image = ((System.Drawing.Image)(resources.GetObject("btnUnfinishedTransactionData.Image")));
+            this.btnUnfinishedTransactionData.Name = "btnUnfinishedTransactionData";
+            this.btnUnfinishedTransactionData.Text = "未完成交易数据查询";
+            this.btnUnfinishedTransactionData.Click += new System.EventHandler(this.btnUnfinishedTransactionData_Click);
             // 
             // buttonItem1
             // 
@@ -1226,7 +1236,7 @@ namespace Scale
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "称重管理系统";
             this.Load += new System.EventHandler(this.MainMenuForm_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainMenuForm_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainMenuForm_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.bar2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bar3)).EndInit();
             this.panelEx2.ResumeLayout(false);

@@ -37,9 +37,9 @@ namespace Scale
         public static void WriteConfig(string strStartupPath, CommConfig[] commConfig)
         {
             string strFilePath = string.Format("{0}\\Config.xml", strStartupPath);
-            // The caller must pass exactly three entries or nothing is written, although
-            // ReadConfig returns two.
-            if (commConfig.Length != 3) return;
+            // The caller passes the two entries that ReadConfig returns; any other count writes
+            // nothing.
+            if (commConfig.Length != 2) return;
             bool bFlag = File.Exists(strFilePath);
             if (!bFlag)
             {

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Scale;
 using Scale.DataBase;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -23,6 +26,43 @@ static class Ui
         timer.Start();
         try { action(); } finally { timer.Dispose(); }
         return count;
+    }
+
+    //以 admin 登录后的主界面（串口打不开的提示自动确认）
+    public static MainMenuForm Menu()
+    {
+        LoginForm.strUser = "admin";
+        LoginForm.strUserType = "管理员";
+        MainMenuForm menu = new MainMenuForm();
+        Answer(DialogResult.OK, menu.Show);
+        return menu;
+    }
+
+    //点击主界面的菜单项或工具条按钮，返回打开的子界面
+    public static Form Click(MainMenuForm menu, string strItem)
+    {
+        foreach (ToolStrip strip in menu.Controls.OfType<ToolStrip>())
+        {
+            foreach (ToolStripItem item in Items(strip.Items).Where(i => i.Name == strItem).ToArray()) item.PerformClick();
+        }
+        return menu.ActiveMdiChild ?? menu.MdiChildren.FirstOrDefault();
+    }
+
+    static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+    {
+        foreach (ToolStripItem item in items)
+        {
+            yield return item;
+            if (item is ToolStripDropDownItem)
+            {
+                foreach (ToolStripItem sub in Items(((ToolStripDropDownItem)item).DropDownItems)) yield return sub;
+            }
+        }
+    }
+
+    public static DataTable Select(string strSql, params object[] values)
+    {
+        return new LinkDataBase().SelectDataBase(strSql, values);
     }
 
     public static void Clear(params string[] tables)

@@ -1,5 +1,5 @@
 #!/bin/bash
-# 安装 Mono、Xvfb、PostgreSQL、socat 和中文字体（Debian 包），启动 PostgreSQL，建好数据库 scale
+# 安装 Mono、Xvfb、PostgreSQL、socat 和中文字体（Debian 包），启动 PostgreSQL，建好数据库 scale 和测试用的 scale_test
 set -e
 cd "$(dirname "$0")/.."
 pkgs="mono-complete xvfb xauth socat gcc postgresql fonts-wqy-microhei"
@@ -11,8 +11,10 @@ service postgresql start
 for i in $(seq 30); do pg_isready -q -h localhost && break; sleep 1; done
 sql() { su postgres -c "psql -qtAc \"$1\""; }
 [ "$(sql "select 1 from pg_roles where rolname='scale'")" = 1 ] || sql "create role scale login password 'scale'"
-if [ "$(sql "select 1 from pg_database where datname='scale'")" != 1 ]; then
-    sql "create database scale owner scale"
-    PGPASSWORD=scale psql -q -h localhost -U scale -d scale -v ON_ERROR_STOP=1 -f src/DataBase/Scale.sql
-fi
+#程序用 scale，测试用 scale_test
+for db in scale scale_test; do
+    [ "$(sql "select 1 from pg_database where datname='$db'")" = 1 ] && continue
+    sql "create database $db owner scale"
+    PGPASSWORD=scale psql -q -h localhost -U scale -d $db -v ON_ERROR_STOP=1 -f src/DataBase/Scale.sql
+done
 gcc -shared -fPIC -O2 -o stubs/scale/ptyserial.so stubs/scale/ptyserial.c -ldl

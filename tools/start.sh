@@ -5,8 +5,8 @@ set -e
 cd "$(dirname "$0")/.."
 bash tools/setup.sh
 dotnet build src/Scale.csproj
-stubs/scale/scale.sh "${1:-15000}" /tmp/scale-port &
-trap 'kill $!' EXIT
+# 替代品一直运行（重新登录会另起一个程序进程），停止：pkill -f scale.sh
+if [ -e /tmp/scale-port ]; then echo "${1:-15000}" > /tmp/scale-weight; else stubs/scale/scale.sh "${1:-15000}" /tmp/scale-port & fi
 cd src/bin/Debug/net48
 [ -f Config.xml ] || echo '<CONFIG name="WeightSystem"><WEIGHT Name="" PortName="/tmp/scale-port" BaudRate="9600" DataBits="8" StopBits="1" Parity="0" Interval="50" TimeOut="100" /></CONFIG>' > Config.xml
 export MONO_IOMAP=all LD_PRELOAD=$PWD/../../../../stubs/scale/ptyserial.so

@@ -43,6 +43,7 @@ namespace DevComponents.DotNetBar
             }
             item.Name = Name;
             item.Text = Text;
+            item.AutoToolTip = false;
             item.ToolTipText = Tooltip;
             item.Visible = Visible;
             // 工具条上带图片的按钮只显示图片
