@@ -19,6 +19,8 @@ public class MainFormTests
     public static Form OpenMainForm(out FileStream indicator, out Process socat)
     {
         string port = Path.Combine(Path.GetTempPath(), "scale-test-port");
+        File.Delete(port);
+        File.Delete(port + ".indicator");
         socat = Process.Start("socat", "pty,raw,echo=0,link=" + port + " pty,raw,echo=0,link=" + port + ".indicator");
         for (int i = 0; i < 50 && !File.Exists(port + ".indicator"); i++) Thread.Sleep(100);
         SerialPortConfig.ReadConfig(Application.StartupPath);

@@ -33,35 +33,29 @@ namespace Scale.UserSettingsManager
             }
         }
 
-        //选中的字段，逗号分隔
-        private string CheckedFields()
+        private void btnSave_Click(object sender, EventArgs e)
         {
             List<string> fields = new List<string>();
             foreach (int i in clbFields.CheckedIndices) fields.Add(UserSettings.Fields[i]);
-            return string.Join(",", fields.ToArray());
-        }
-
-        private void btnSave_Click(object sender, EventArgs e)
-        {
             UserSettings.Write("WEIGH", "Title", txtTitle.Text);
-            UserSettings.Write("WEIGH", "Fields", CheckedFields());
+            UserSettings.Write("WEIGH", "Fields", string.Join(",", fields.ToArray()));
             MessageBox.Show("磅单设置保存成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        //按当前的设置预览一张空白磅单
+        //按保存的设置预览一张空白磅单
         private void btnPreview_Click(object sender, EventArgs e)
         {
             DataTable table = new DataTable();
             foreach (string strField in UserSettings.Fields) table.Columns.Add(strField);
-            Print(txtTitle.Text, CheckedFields(), table.Rows.Add());
+            PrintTicket(table.Rows.Add());
         }
 
         //磅单的各行：标题，然后是每个打印字段的“名称：值”
-        public static List<string> TicketLines(string strTitle, string strFields, DataRow row)
+        public static List<string> TicketLines(DataRow row)
         {
             List<string> lines = new List<string>();
-            lines.Add(strTitle);
-            foreach (string strField in strFields.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            lines.Add(UserSettings.Read("WEIGH", "Title", "称重磅单"));
+            foreach (string strField in UserSettings.Read("WEIGH", "Fields", string.Join(",", UserSettings.Fields)).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 lines.Add(UserSettings.Caption(strField) + "：" + row[strField]);
             }
@@ -71,12 +65,7 @@ namespace Scale.UserSettingsManager
         //按磅单设计打印称重记录的磅单（打印预览）
         public static void PrintTicket(DataRow row)
         {
-            Print(UserSettings.Read("WEIGH", "Title", "称重磅单"), UserSettings.Read("WEIGH", "Fields", string.Join(",", UserSettings.Fields)), row);
-        }
-
-        private static void Print(string strTitle, string strFields, DataRow row)
-        {
-            List<string> lines = TicketLines(strTitle, strFields, row);
+            List<string> lines = TicketLines(row);
             PrintDocument document = new PrintDocument();
             document.PrintPage += (s, e) =>
             {
