@@ -72,7 +72,9 @@ namespace Scale.SearchManager
             this.lblTitle.Name = "lblTitle";
             this.lblTitle.Size = new Size(800, 40);
             this.lblTitle.TextAlign = ContentAlignment.MiddleCenter;
+            this.dtpFrom.Format = DateTimePickerFormat.Short;
             this.dtpFrom.Name = "dtpFrom";
+            this.dtpTo.Format = DateTimePickerFormat.Short;
             this.dtpTo.Name = "dtpTo";
             this.btnSearch.Name = "btnSearch";
             this.btnSearch.Text = "查询";
