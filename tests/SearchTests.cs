@@ -8,7 +8,7 @@ using Xunit;
 public class SearchTests
 {
     //已完成的记录有毛重、皮重、净重
-    public static void Record(string strCarNo, string strProductName, bool bFinished, bool bDeleted, int iDaysAgo)
+    internal static void Record(string strCarNo, string strProductName, bool bFinished, bool bDeleted, int iDaysAgo)
     {
         DateTime time = DateTime.Now.AddDays(-iDaysAgo);
         new LinkDataBase().InsertDataBase("Insert Into WeighData(CarNo,ProductName,FirstWeight,FirstTime,SecondTime,Gross,Tare,Net,Finished,Deleted) Values(@p0,@p1,15000,@p2,@p3,@p4,@p5,@p6,@p7,@p8)",
