@@ -23,10 +23,21 @@ namespace Scale.UserSettingsManager
             InitializeComponent();
         }
 
+        //保存的磅单标题和打印的字段（逗号分隔），没有时为默认
+        private static string TicketTitle()
+        {
+            return UserSettings.Read("WEIGH", "Title", "称重磅单");
+        }
+
+        private static string TicketFields()
+        {
+            return UserSettings.Read("WEIGH", "Fields", string.Join(",", UserSettings.Fields));
+        }
+
         private void WeighForm_Load(object sender, EventArgs e)
         {
-            txtTitle.Text = UserSettings.Read("WEIGH", "Title", "称重磅单");
-            string strFields = "," + UserSettings.Read("WEIGH", "Fields", string.Join(",", UserSettings.Fields)) + ",";
+            txtTitle.Text = TicketTitle();
+            string strFields = "," + TicketFields() + ",";
             for (int i = 0; i < UserSettings.Fields.Length; i++)
             {
                 clbFields.Items.Add(UserSettings.Caption(UserSettings.Fields[i]), strFields.Contains("," + UserSettings.Fields[i] + ","));
@@ -54,8 +65,8 @@ namespace Scale.UserSettingsManager
         public static List<string> TicketLines(DataRow row)
         {
             List<string> lines = new List<string>();
-            lines.Add(UserSettings.Read("WEIGH", "Title", "称重磅单"));
-            foreach (string strField in UserSettings.Read("WEIGH", "Fields", string.Join(",", UserSettings.Fields)).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+            lines.Add(TicketTitle());
+            foreach (string strField in TicketFields().Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 lines.Add(UserSettings.Caption(strField) + "：" + row[strField]);
             }
