@@ -63,7 +63,8 @@ namespace Scale
 		/// <param name="strElement">要操作的元素名</param>
 		/// <param name="strAttribute">要操作的属性</param>
 		/// <param name="strValue">要插入的值</param>
-		public static void Insert(string strPath, string strNode, string strElement, string strAttribute, string strValue)
+		/// <returns>是否插入成功</returns>
+		public static bool Insert(string strPath, string strNode, string strElement, string strAttribute, string strValue)
 		{
 			try
 			{
@@ -109,11 +110,13 @@ namespace Scale
 
 				// 保存
 				doc.Save(strPath);
+				return true;
 			}
 			catch(Exception ex)
 			{
 				// Any failure leaves the file untouched because Save is the last step.
 				string s = ex.Message;
+				return false;
 			}
 		}
 
@@ -124,7 +127,8 @@ namespace Scale
 		/// <param name="strNode">要更新的节点地址</param>
 		/// <param name="strAttribute">更改的属性</param>
 		/// <param name="strValue">更改的值</param>
-		public static void Update(string strPath, string strNode, string strAttribute, string strValue)
+		/// <returns>是否更新成功</returns>
+		public static bool Update(string strPath, string strNode, string strAttribute, string strValue)
 		{
 			try
 			{
@@ -154,10 +158,12 @@ namespace Scale
 
 				// 保存
 				doc.Save(strPath);
+				return true;
 			}
 			catch(Exception ex)
 			{
 				string s = ex.Message;
+				return false;
 			}
 		}
 
@@ -167,7 +173,8 @@ namespace Scale
 		/// <param name="strPath">文档地址</param>
 		/// <param name="strNode">要删除的节点地址</param>
 		/// <param name="strAttribute">要删除的属性</param>
-		public static void Delete(string strPath, string strNode, string strAttribute)
+		/// <returns>是否删除成功</returns>
+		public static bool Delete(string strPath, string strNode, string strAttribute)
 		{
 			try
 			{
@@ -191,9 +198,12 @@ namespace Scale
 
 				// 保存
 				doc.Save(strPath);
+				return true;
 			}
 			catch
-			{ }
+			{
+				return false;
+			}
 		}
 
 		#endregion

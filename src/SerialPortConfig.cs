@@ -33,13 +33,13 @@ namespace Scale
             commConfig[0].strTimeOut = CXML.Read(strFilePath, "/CONFIG/WEIGHT", "TimeOut");
             return commConfig;
         }
-        //写入配置文件
-        public static void WriteConfig(string strStartupPath, CommConfig[] commConfig)
+        //写入配置文件，返回是否全部写入
+        public static bool WriteConfig(string strStartupPath, CommConfig[] commConfig)
         {
             string strFilePath = string.Format("{0}\\Config.xml", strStartupPath);
             // The caller passes the two entries that ReadConfig returns; any other count writes
             // nothing.
-            if (commConfig.Length != 2) return;
+            if (commConfig.Length != 2) return false;
             bool bFlag = File.Exists(strFilePath);
             if (!bFlag)
             {
@@ -47,12 +47,12 @@ namespace Scale
             }
             // Only the first five WEIGHT attributes are written; Interval and TimeOut in the file
             // are left as they were.
-            CXML.Update(strFilePath, "/CONFIG/WEIGHT", "PortName", commConfig[0].strPortName);
-            CXML.Update(strFilePath, "/CONFIG/WEIGHT", "BaudRate", commConfig[0].strBaudRate);
-            CXML.Update(strFilePath, "/CONFIG/WEIGHT", "DataBits", commConfig[0].strDataBits);
-            CXML.Update(strFilePath, "/CONFIG/WEIGHT", "StopBits", commConfig[0].strStopBits);
-            CXML.Update(strFilePath, "/CONFIG/WEIGHT", "Parity", commConfig[0].strParity);
-            return;
+            bFlag &= CXML.Update(strFilePath, "/CONFIG/WEIGHT", "PortName", commConfig[0].strPortName);
+            bFlag &= CXML.Update(strFilePath, "/CONFIG/WEIGHT", "BaudRate", commConfig[0].strBaudRate);
+            bFlag &= CXML.Update(strFilePath, "/CONFIG/WEIGHT", "DataBits", commConfig[0].strDataBits);
+            bFlag &= CXML.Update(strFilePath, "/CONFIG/WEIGHT", "StopBits", commConfig[0].strStopBits);
+            bFlag &= CXML.Update(strFilePath, "/CONFIG/WEIGHT", "Parity", commConfig[0].strParity);
+            return bFlag;
         }
         //创建新的XML配置文件
         static private bool CreateBankXML(string strPath)
@@ -62,14 +62,15 @@ namespace Scale
             try
             {
                 //写字层，提供用于创建文本文件的方法
-                StreamWriter fileWriter = File.CreateText(String.Format(strPath));
-                fileWriter.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
-                fileWriter.WriteLine("<CONFIG name=\"WeightSystem\" >");
-                // Default settings are COM2, 9600 baud, 8 data bits, 1 stop bit, parity 0, 50 for
-                // Interval and 100 for TimeOut.
-                fileWriter.WriteLine("<WEIGHT Name=\"\"   PortName=\"COM2\" BaudRate=\"9600\" DataBits =\"8\" StopBits=\"1\" Parity=\"0\"  Interval=\"50\" TimeOut=\"100\"  />");
-                fileWriter.WriteLine("</CONFIG>");
-                fileWriter.Close();
+                using (StreamWriter fileWriter = File.CreateText(String.Format(strPath)))
+                {
+                    fileWriter.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
+                    fileWriter.WriteLine("<CONFIG name=\"WeightSystem\" >");
+                    // Default settings are COM2, 9600 baud, 8 data bits, 1 stop bit, parity 0, 50 for
+                    // Interval and 100 for TimeOut.
+                    fileWriter.WriteLine("<WEIGHT Name=\"\"   PortName=\"COM2\" BaudRate=\"9600\" DataBits =\"8\" StopBits=\"1\" Parity=\"0\"  Interval=\"50\" TimeOut=\"100\"  />");
+                    fileWriter.WriteLine("</CONFIG>");
+                }
             }
             catch
             {

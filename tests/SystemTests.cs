@@ -18,6 +18,15 @@ public class SystemTests
         Assert.Equal("/tmp/scale-other", config[0].strPortName);
         Assert.Equal("4800", config[0].strBaudRate);
         Assert.Equal("8", config[0].strDataBits);
+
+        //Config.xml 损坏（空文件）时报告保存失败并留在界面上
+        File.WriteAllText(Application.StartupPath + "\\Config.xml", "");
+        frm = new SerialPortForm();
+        frm.Show();
+        Ui.Answer(DialogResult.OK, ((Button)frm.Controls["btnSave"]).PerformClick);
+        File.Delete(Application.StartupPath + "\\Config.xml");
+        Assert.False(frm.IsDisposed);
+        frm.Dispose();
     }
 
     [Fact]

@@ -36,6 +36,14 @@ public class UserSettingsTests
         Assert.Equal("某厂汇总", MainFormTests.Find(Ui.Click(menu, "btnReportByDeliver"), "lblTitle").Text);
         Assert.Equal("供货单位", ((DataGridView)MainFormTests.Find(Ui.Click(menu, "btnTransactionData"), "dgvList")).Columns["deliver"].HeaderText);
         menu.Dispose();
+
+        //Config.xml 损坏（空文件）时报告保存失败并留在界面上
+        File.WriteAllText(Application.StartupPath + "\\Config.xml", "");
+        FieldForm frm = new FieldForm();
+        frm.Show();
+        Ui.Answer(DialogResult.OK, ((Button)MainFormTests.Find(frm, "btnSave")).PerformClick);
         File.Delete(Application.StartupPath + "\\Config.xml");
+        Assert.False(frm.IsDisposed);
+        frm.Dispose();
     }
 }

@@ -35,7 +35,11 @@ namespace Scale.SystemManager
             commConfig[0].strDataBits = txtValues[2].Text.Trim();
             commConfig[0].strStopBits = txtValues[3].Text.Trim();
             commConfig[0].strParity = txtValues[4].Text.Trim();
-            SerialPortConfig.WriteConfig(Application.StartupPath, commConfig);
+            if (!SerialPortConfig.WriteConfig(Application.StartupPath, commConfig))
+            {
+                MessageBox.Show("串口参数保存失败,请检查程序目录中的 Config.xml!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             MessageBox.Show("串口参数保存成功,重新打开称重管理后生效!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Close();
         }

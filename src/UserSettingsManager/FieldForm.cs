@@ -27,9 +27,15 @@ namespace Scale.UserSettingsManager
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool bFlag = true;
             for (int i = 0; i < UserSettings.Fields.Length; i++)
             {
-                UserSettings.Write("FIELD", UserSettings.Fields[i], txtCaptions[i].Text.Trim());
+                bFlag &= UserSettings.Write("FIELD", UserSettings.Fields[i], txtCaptions[i].Text.Trim());
+            }
+            if (!bFlag)
+            {
+                MessageBox.Show("字段设置保存失败,请检查程序目录中的 Config.xml!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             MessageBox.Show("字段设置保存成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Close();

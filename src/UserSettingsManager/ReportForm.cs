@@ -31,7 +31,11 @@ namespace Scale.UserSettingsManager
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            UserSettings.Write("REPORT", "Title", txtTitle.Text);
+            if (!UserSettings.Write("REPORT", "Title", txtTitle.Text))
+            {
+                MessageBox.Show("报表设置保存失败,请检查程序目录中的 Config.xml!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             MessageBox.Show("报表设置保存成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 

@@ -26,15 +26,13 @@ namespace Scale.UserSettingsManager
             return strValue == "" ? strDefault : strValue;
         }
 
-        public static void Write(string strNode, string strAttribute, string strValue)
+        //返回是否写入
+        public static bool Write(string strNode, string strAttribute, string strValue)
         {
             Read(strNode, strAttribute, "");
-            CXML.Update(strPath, "/CONFIG/" + strNode, strAttribute, strValue);
             //旧的配置文件没有这个节点时插入
-            if (CXML.Read(strPath, "/CONFIG/" + strNode, strAttribute) != strValue)
-            {
-                CXML.Insert(strPath, "/CONFIG", strNode, strAttribute, strValue);
-            }
+            return CXML.Update(strPath, "/CONFIG/" + strNode, strAttribute, strValue)
+                || CXML.Insert(strPath, "/CONFIG", strNode, strAttribute, strValue);
         }
 
         //字段的显示名称

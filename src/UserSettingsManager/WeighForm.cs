@@ -48,8 +48,13 @@ namespace Scale.UserSettingsManager
         {
             List<string> fields = new List<string>();
             foreach (int i in clbFields.CheckedIndices) fields.Add(UserSettings.Fields[i]);
-            UserSettings.Write("WEIGH", "Title", txtTitle.Text);
-            UserSettings.Write("WEIGH", "Fields", string.Join(",", fields.ToArray()));
+            bool bFlag = UserSettings.Write("WEIGH", "Title", txtTitle.Text);
+            bFlag &= UserSettings.Write("WEIGH", "Fields", string.Join(",", fields.ToArray()));
+            if (!bFlag)
+            {
+                MessageBox.Show("磅单设置保存失败,请检查程序目录中的 Config.xml!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             MessageBox.Show("磅单设置保存成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
