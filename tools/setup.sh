@@ -7,7 +7,11 @@ if ! dpkg -s $pkgs >/dev/null 2>&1; then
     apt-get update -q
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q $pkgs
 fi
-service postgresql start
+#上次被杀掉的服务器会留下锁文件，其中的进程号可能已被别的进程占用
+if ! pg_isready -q -h localhost; then
+    rm -f /var/run/postgresql/.s.PGSQL.*.lock /var/lib/postgresql/*/main/postmaster.pid
+    service postgresql start
+fi
 for i in $(seq 30); do pg_isready -q -h localhost && break; sleep 1; done
 sql() { su postgres -c "psql -qtAc \"$1\""; }
 [ "$(sql "select 1 from pg_roles where rolname='scale'")" = 1 ] || sql "create role scale login password 'scale'"
