@@ -112,10 +112,9 @@ namespace Scale
 				doc.Save(strPath);
 				return true;
 			}
-			catch(Exception ex)
+			catch
 			{
 				// Any failure leaves the file untouched because Save is the last step.
-				string s = ex.Message;
 				return false;
 			}
 		}
@@ -160,9 +159,8 @@ namespace Scale
 				doc.Save(strPath);
 				return true;
 			}
-			catch(Exception ex)
+			catch
 			{
-				string s = ex.Message;
 				return false;
 			}
 		}

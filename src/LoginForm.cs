@@ -50,7 +50,7 @@ namespace Scale
                 link.InsertDataBase("Insert Into sys_OperateLog(Operate_Type,Operate_Name,Operate_Date,Operate_Module,Operate) Values(@p0,@p1,@p2,'登录界面','登录系统成功')", strUserType, strUser, DateTime.Now);
                 this.DialogResult = DialogResult.OK;
             }
-            catch (Exception ex)
+            catch
             {
                 MessageBox.Show("网络出现异常故障,请检查网络!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -195,7 +195,7 @@ namespace Scale
                     Application.ExitThread();
                 }
             }
-            catch (Exception ex)
+            catch
             {
                 // Any exception from the log insert shows this network message, not only network
                 // failures.
@@ -220,7 +220,7 @@ namespace Scale
                     Application.Restart();
                 }
             }
-            catch (Exception ex)
+            catch
             {
                 // A failed log insert also lands here, so the restart does not happen.
                 MessageBox.Show("重新登录系统失败!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -393,7 +393,7 @@ namespace Scale
                 }
                 else e.Cancel = true;
             }
-            catch (Exception ex)
+            catch
             {
                 MessageBox.Show("网络出现异常故障,请检查网络!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -16,7 +16,7 @@ public class MainFormTests
     }
 
     //主界面打开的称重界面；串口指向一对伪终端，返回仪表一端
-    public static Form OpenMainForm(out FileStream indicator, out Process socat)
+    static Form OpenMainForm(out FileStream indicator, out Process socat)
     {
         string port = Path.Combine(Path.GetTempPath(), "scale-test-port");
         File.Delete(port);
@@ -32,7 +32,7 @@ public class MainFormTests
         return menu.MdiChildren[0];
     }
 
-    public static void Send(FileStream indicator, string data)
+    static void Send(FileStream indicator, string data)
     {
         byte[] bytes = System.Text.Encoding.ASCII.GetBytes(data);
         indicator.Write(bytes, 0, bytes.Length);

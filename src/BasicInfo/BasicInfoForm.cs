@@ -44,7 +44,7 @@ namespace Scale.BasicInfo
                 }
                 LoadList();
             }
-            catch (Exception ex)
+            catch
             {
                 MessageBox.Show("网络出现异常故障,请检查网络!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -54,7 +54,7 @@ namespace Scale.SystemManager
             {
                 bOK = sender == btnBackup ? Backup(dialog.FileName) : Return(dialog.FileName);
             }
-            catch (Exception ex)
+            catch
             {
                 bOK = false;
             }
