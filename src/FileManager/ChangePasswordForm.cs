@@ -47,7 +47,7 @@ namespace Scale.FileManager
             this.SuspendLayout();
             string[] strCaptions = { "原口令：", "新口令：", "确认新口令：" };
             TextBox[] txtBoxes = { this.txtOld, this.txtNew, this.txtAgain };
-            for (int i = 0; i < 3; i++)
+            for (int i = 0; i < txtBoxes.Length; i++)
             {
                 this.Controls.Add(new Label { Location = new Point(20, 23 + i * 35), Size = new Size(85, 20), Text = strCaptions[i] });
                 txtBoxes[i].Location = new Point(110, 20 + i * 35);

@@ -51,7 +51,7 @@ namespace Scale.SystemManager
             this.SuspendLayout();
             string[] strCaptions = { "串口：", "波特率：", "数据位：", "停止位：", "校验位：" };
             string[] strNames = { "txtPortName", "txtBaudRate", "txtDataBits", "txtStopBits", "txtParity" };
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < txtValues.Length; i++)
             {
                 this.Controls.Add(new Label { Location = new Point(20, 23 + i * 35), Size = new Size(70, 20), Text = strCaptions[i] });
                 this.txtValues[i] = new TextBox();
