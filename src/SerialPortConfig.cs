@@ -14,12 +14,11 @@ namespace Scale
         {
             //重读配置文件
             string strFilePath = string.Format("{0}\\Config.xml", strStartupPath);
-            bool bFlag = File.Exists(strFilePath);
-            if (!bFlag)
+            if (!File.Exists(strFilePath))
             {
                 // A failed create is not acted on here, so the reads below still run against
                 // whatever path exists.
-                bFlag = CreateBankXML(strFilePath);
+                CreateConfigXML(strFilePath);
             }
             // Two slots are allocated but only slot 0 is filled from the WEIGHT node; slot 1 keeps
             // default field values.
@@ -43,7 +42,7 @@ namespace Scale
             bool bFlag = File.Exists(strFilePath);
             if (!bFlag)
             {
-                bFlag = CreateBankXML(strFilePath);
+                bFlag = CreateConfigXML(strFilePath);
             }
             // Only the first five WEIGHT attributes are written; Interval and TimeOut in the file
             // are left as they were.
@@ -55,14 +54,14 @@ namespace Scale
             return bFlag;
         }
         //创建新的XML配置文件
-        static private bool CreateBankXML(string strPath)
+        static private bool CreateConfigXML(string strPath)
         {
             //strPath 是完整路径+文件名+文件类型
             bool flag = true;
             try
             {
                 //写字层，提供用于创建文本文件的方法
-                using (StreamWriter fileWriter = File.CreateText(String.Format(strPath)))
+                using (StreamWriter fileWriter = File.CreateText(strPath))
                 {
                     fileWriter.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
                     fileWriter.WriteLine("<CONFIG name=\"WeightSystem\" >");
