@@ -182,9 +182,9 @@ namespace Scale
 		{
             try
             {
-                DialogResult unsaved;
-                unsaved = MessageBox.Show("您确定要退出系统吗?", "提示", MessageBoxButtons.OKCancel);
-                if (unsaved == DialogResult.OK)
+                DialogResult result;
+                result = MessageBox.Show("您确定要退出系统吗?", "提示", MessageBoxButtons.OKCancel);
+                if (result == DialogResult.OK)
                 {
                     // The log row is written before ExitThread. If the insert throws, control goes
                     // to the catch, the application keeps running and the network message is
@@ -208,9 +208,9 @@ namespace Scale
         {
             try
             {
-                DialogResult unsaved;
-                unsaved = MessageBox.Show("您确定需要退出系统,重新登录吗?", "提示", MessageBoxButtons.OKCancel);
-                if (unsaved == DialogResult.OK)
+                DialogResult result;
+                result = MessageBox.Show("您确定需要退出系统,重新登录吗?", "提示", MessageBoxButtons.OKCancel);
+                if (result == DialogResult.OK)
                 {
                     // The N prefix makes the literals Unicode so the Chinese module and action
                     // text are stored intact. The date literal is not prefixed.
@@ -382,9 +382,9 @@ namespace Scale
             if (e.CloseReason == CloseReason.ApplicationExitCall) return;
             try
             {
-                DialogResult unsaved;
-                unsaved = MessageBox.Show("您确定要退出系统吗?", "提示", MessageBoxButtons.OKCancel);
-                if (unsaved == DialogResult.OK)
+                DialogResult result;
+                result = MessageBox.Show("您确定要退出系统吗?", "提示", MessageBoxButtons.OKCancel);
+                if (result == DialogResult.OK)
                 {
                     // This writes the same log row as the menu exit, without the N prefix used by
                     // re-login.
